@@ -66,7 +66,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
 
 		public ETelegramError CheckProtocol_FAS()
 		{
-			if (_strReadProtocolBuffer[0] != (char)CSerialPorts.ASCII.STX)
+			if (_strReadProtocolBuffer[0] != (char)CSerialPorts.ASCII._STX)
 			{
 				return (ETelegramError.NO_STX_AT_BEGINN);
 			}
@@ -79,11 +79,11 @@ namespace EMIS4_Configurator.Sourcen.Serial
 			}
 
 			char chBBC1, chBBC2;
-			byte byBBC = (byte)CSerialPorts.ASCII.STX;
+			byte byBBC = (byte)CSerialPorts.ASCII._STX;
 
 			int iLimit;
 
-			for (iLimit = 1; iLimit < iTelegramLength && _strReadProtocolBuffer[iLimit] != (char)CSerialPorts.ASCII.ETX; iLimit++)
+			for (iLimit = 1; iLimit < iTelegramLength && _strReadProtocolBuffer[iLimit] != (char)CSerialPorts.ASCII._ETX; iLimit++)
 			{
 				if (!IsPrint(_strReadProtocolBuffer[iLimit]) && _strReadProtocolBuffer[iLimit] != '°')
 				{
@@ -135,7 +135,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
 				return (ETelegramError.TELEGRAM_TO_LONG);
 			}
 
-			if (_strReadProtocolBuffer[0] != (char)CSerialPorts.ASCII.STX)
+			if (_strReadProtocolBuffer[0] != (char)CSerialPorts.ASCII._STX)
 			{
 				return (ETelegramError.NO_STX_AT_BEGINN);
 			}
@@ -149,7 +149,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
 				}
 			}
 
-			if (_strReadProtocolBuffer[iTelegramLength - 5] != (char)CSerialPorts.ASCII.ETX)
+			if (_strReadProtocolBuffer[iTelegramLength - 5] != (char)CSerialPorts.ASCII._ETX)
 			{
 				return (ETelegramError.NO_ETX_AT_END);
 			}

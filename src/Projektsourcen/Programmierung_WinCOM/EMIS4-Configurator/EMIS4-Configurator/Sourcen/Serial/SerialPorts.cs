@@ -370,7 +370,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
                 CSerialReadBuffer.ETelegramError eReceiveError = oSerialReadBuffer.CheckProtocol_FTL();
                 log.Debug("CSerialReadBuffer.ETelegramError = " + eReceiveError.ToString());
 
-                if (eReceiveError == CSerialReadBuffer.ETelegramError.OK)
+                if (eReceiveError == CSerialReadBuffer.ETelegramError.NO_TELEGRAM_ERROR)
                 {
                     string strReceivedData = oSerialReadBuffer.ToString();
 
@@ -715,6 +715,12 @@ namespace EMIS4_Configurator.Sourcen.Serial
 
                     // open communication port
                     comPort.Open();
+
+                    // Mono löst DataReceived nie aus: dort pollt ein Hintergrund-Thread die empfangenen Daten
+                    if (Type.GetType("Mono.Runtime") != null)
+                    {
+                        new System.Threading.Thread(PollReceivedData) { IsBackground = true }.Start();
+                    }
                 }
                 eActualStatus_FTL = EProtocolStatus_FTL.RECEIVE_READY;
                 if (log.IsDebugEnabled)
@@ -727,6 +733,27 @@ namespace EMIS4_Configurator.Sourcen.Serial
             {
                 log.Error("ERROR !!! " + ex.Message);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Receive poll for Mono: calls ReadProtocolData while bytes are waiting, ends when the port closes
+        /// </summary>
+        private void PollReceivedData()
+        {
+            try
+            {
+                while (comPort.IsOpen)
+                {
+                    if (comPort.BytesToRead > 0)
+                        ReadProtocolData(comPort, null);
+                    else
+                        System.Threading.Thread.Sleep(10);
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Debug("PollReceivedData ended : " + ex.Message);
             }
         }
 
