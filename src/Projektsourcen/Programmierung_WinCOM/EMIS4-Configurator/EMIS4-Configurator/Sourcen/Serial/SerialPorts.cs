@@ -803,10 +803,11 @@ namespace EMIS4_Configurator.Sourcen.Serial
 
             try
             {
+                // Status vor dem Schreiben setzen: die Antwort kann im Empfangs-Thread schon vor dem Ende von Write ankommen
+                eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
+
                 comPort.Write(byMessage, 0, byMessage.Length);
                 _oMainForm.StartTimeOutTimer();
-
-                eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
             }
             catch (Exception ex)
             {
@@ -825,6 +826,8 @@ namespace EMIS4_Configurator.Sourcen.Serial
 
             try
             {
+                eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
+
                 comPort.Write(strMessage);
                 _oMainForm.StartTimeOutTimer();
 
@@ -834,8 +837,6 @@ namespace EMIS4_Configurator.Sourcen.Serial
                 {
                     log.Debug("RESULT : WriteData = " + strMessage);
                 }
-
-                eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
             }
             catch (Exception ex)
             {
