@@ -60,6 +60,7 @@ namespace EMIS4_Configurator.Tests
                 abyBad[abyBad.Length - 1] ^= 0x01;
                 oSerialPorts.AnalyzeIncomingFTL(abyBad);
                 Emis4Session.WaitFor(() => oSession.StandInOutput.Contains("recv: T"));
+                Emis4Session.WaitFor(() => { lock (strReceived) return strReceived.Count(s => s == "NAK=NAK") == 2; }); // the stand-in's answer to TEF
 
                 // a received TEF makes the program send its last telegram again
                 oSerialPorts.Build_FTL("ENQ,FAS,DEVICE,SERIAL");
@@ -86,7 +87,7 @@ namespace EMIS4_Configurator.Tests
                 Emis4Session.WaitFor(() => oSession.StatusText == "No answer from EMIS4 (time-out)");
 
                 Process.Start("kill", "-CONT " + oSession.iStandInId).WaitForExit();
-                Emis4Session.WaitFor(() => oSession.StandInOutput.Contains("send: eENQ,FAS,QAS,LASTEVENT=12345"));
+                Emis4Session.WaitFor(() => oSession.StandInOutput.Contains("ENQ,FAS,QAS,LASTEVENT=12345"));
                 System.Threading.Thread.Sleep(500);
                 Assert.DoesNotContain(Emis4Session.Ui(() => Application.OpenForms.OfType<LastEvent>().ToList()), f => f.Visible);
             }
