@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EMIS4_Configurator.Sourcen.MessageBoxes;
@@ -110,14 +111,11 @@ namespace EMIS4_Configurator.Tests
             return astrShown;
         }
 
+        /// <summary> sensor, compartment, index and type as the dialog shows them </summary>
         private static string[] SensorFields(Sensor_Data fSensor_Data)
         {
-            ComboBox oSensor = Emis4Session.Find<ComboBox>(fSensor_Data, "sensorComboBox");
-            ComboBox oType = Emis4Session.Find<ComboBox>(fSensor_Data, "typeComboBox");
-            return new[] { oSensor.SelectedIndex < 0 ? "" : oSensor.SelectedIndex.ToString(),
-                           Emis4Session.Find<TextBox>(fSensor_Data, "compartmentTextBox").Text,
-                           Emis4Session.Find<TextBox>(fSensor_Data, "indexTextBox").Text,
-                           oType.SelectedIndex < 0 ? "" : oType.SelectedIndex.ToString() };
+            return new[] { "sensorComboBox", "compartmentTextBox", "indexTextBox", "typeComboBox" }
+                .Select(s => Emis4Session.Find<Control>(fSensor_Data, s).Text.Split(':')[0].Trim()).ToArray();
         }
     }
 }

@@ -178,6 +178,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
         	compartmentTextBox.Text		= "";
         	indexTextBox.Text			= "";
      	 	typeComboBox.Text			= "";
+     	 	typeComboBox.SelectedIndex	= -1;	// Mono: Text = "" keeps the index, the same value read again would not show
      	}
 	  
 		// *************************************************************************
