@@ -44,6 +44,28 @@ namespace EMIS4_Configurator.Tests
         }
 
         [Fact]
+        public void APortBuiltFromItsSettingsAloneSendsAndReceives()
+        {
+            using (Emis4Session oSession = new Emis4Session())
+            {
+                Emis4Session.Ui(() => { Emis4Session.Find<Button>(oSession.oMainForm, "DisconnectButton").PerformClick(); return 0; });
+                CSerialPorts oSerialPorts = new CSerialPorts("9600", "None", "One", "8", oSession.strLink);
+                List<string> strReceived = new List<string>();
+                oSerialPorts.ReceivedValueHandler += (sender, e) => { lock (strReceived) strReceived.Add(e.strNode + "=" + e.strData); };
+                Assert.True(oSerialPorts.OpenPort());
+                try
+                {
+                    Assert.True(oSerialPorts.WriteData(oSerialPorts.Build_FTL("ENQ,FAS,QAS,LASTEVENT")));
+                    Emis4Session.WaitFor(() => Received(strReceived, "FAS,QAS,LASTEVENT=12345"));
+                }
+                finally
+                {
+                    oSerialPorts.ClosePort();
+                }
+            }
+        }
+
+        [Fact]
         public void LinkRules()
         {
             using (Emis4Session oSession = new Emis4Session())

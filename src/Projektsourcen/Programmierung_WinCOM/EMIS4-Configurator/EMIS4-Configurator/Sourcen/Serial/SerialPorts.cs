@@ -278,7 +278,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
                 }
                 else
                 {
-                    _oMainForm.StopTimeOutTimer();
+                    _oMainForm?.StopTimeOutTimer();
                     eActualStatus_FTL = EProtocolStatus_FTL.RECEIVE_READY;
                 }
             }
@@ -289,11 +289,11 @@ namespace EMIS4_Configurator.Sourcen.Serial
         /// </summary>
         private void FTL_Received_STX()
         {
-            _oMainForm.StopTimeOutTimer();
+            _oMainForm?.StopTimeOutTimer();
             if (eActualStatus_FTL == EProtocolStatus_FTL.RECEIVE_READY)
                 return;
 
-            _oMainForm.StartTimeOutTimer();
+            _oMainForm?.StartTimeOutTimer();
 
             oSerialReadBuffer.ClearBuffer(ASCII._STX); // Reset the received data buffer
 
@@ -309,11 +309,11 @@ namespace EMIS4_Configurator.Sourcen.Serial
         {
             log.Debug("Read_FTL: FTL_Received_ETX. eActualStatus_FTL = " + eActualStatus_FTL.ToString());
 
-            _oMainForm.StopTimeOutTimer();
+            _oMainForm?.StopTimeOutTimer();
             if (eActualStatus_FTL == EProtocolStatus_FTL.RECEIVE_READY)
                 return;
 
-            _oMainForm.StartTimeOutTimer();
+            _oMainForm?.StartTimeOutTimer();
 
             oSerialReadBuffer.AppendToBuffer(ASCII._ETX); // 'ETX' end of telegram reached "<"
 
@@ -334,10 +334,10 @@ namespace EMIS4_Configurator.Sourcen.Serial
         /// </summary>
         private void FTL_Received_AnyOther(char cReadDataCopy)
         {
-            _oMainForm.StopTimeOutTimer();
+            _oMainForm?.StopTimeOutTimer();
             if (eActualStatus_FTL == EProtocolStatus_FTL.WAITING_FOR_TYPE)
             {
-                _oMainForm.StartTimeOutTimer();
+                _oMainForm?.StartTimeOutTimer();
 
                 oSerialReadBuffer.AppendToBuffer(cReadDataCopy);
                 BuildTypes_FTL(cReadDataCopy); // A.7.5.1
@@ -395,7 +395,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
                     {
                         log.Debug("Read_FTL - SYN received");
 
-                        _oMainForm.StartTimeOutTimer();
+                        _oMainForm?.StartTimeOutTimer();
                     }
                     else
                     {
@@ -807,7 +807,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
                 eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
 
                 comPort.Write(byMessage, 0, byMessage.Length);
-                _oMainForm.StartTimeOutTimer();
+                _oMainForm?.StartTimeOutTimer();
             }
             catch (Exception ex)
             {
@@ -829,7 +829,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
                 eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
 
                 comPort.Write(strMessage);
-                _oMainForm.StartTimeOutTimer();
+                _oMainForm?.StartTimeOutTimer();
 
                 strMessage = RemoveStartEnd_FTL(CConverterMethods.StringToByteArray(strMessage));
 
@@ -958,7 +958,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
         {
             if (WriteData(BuildControlFrame("ACK")))
             {
-                _oMainForm.StartTimeOutTimer();
+                _oMainForm?.StartTimeOutTimer();
 
                 eActualStatus_FTL = EProtocolStatus_FTL.RECEIVE_READY;
                 return true;
@@ -975,7 +975,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
         {
             if (WriteData(BuildControlFrame("TEF")))
             {
-                _oMainForm.StartTimeOutTimer();
+                _oMainForm?.StartTimeOutTimer();
 
                 eActualStatus_FTL = EProtocolStatus_FTL.WAITING_FOR_STX;
 
@@ -1006,7 +1006,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
         {
             if (WriteData(BuildControlFrame("CAN")))
             {
-                _oMainForm.StartTimeOutTimer();
+                _oMainForm?.StartTimeOutTimer();
 
                 eActualStatus_FTL = EProtocolStatus_FTL.RECEIVE_READY;
                 return true;
