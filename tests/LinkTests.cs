@@ -17,7 +17,7 @@ namespace EMIS4_Configurator.Tests
             using (Emis4Session oSession = new Emis4Session())
             {
                 Assert.StartsWith("Connected to " + oSession.strLink, oSession.StatusText);
-                List<string> strReceived = Listen(oSession);
+                List<string> strReceived = Listen(oSession.oMainForm.oSerialPorts);
 
                 Emis4Session.Ui(() => oSession.oMainForm.ExchangeData("ENQ", "FAS,QAS,LASTEVENT"));
 
@@ -50,8 +50,7 @@ namespace EMIS4_Configurator.Tests
             {
                 Emis4Session.Ui(() => { Emis4Session.Find<Button>(oSession.oMainForm, "DisconnectButton").PerformClick(); return 0; });
                 CSerialPorts oSerialPorts = new CSerialPorts("9600", "None", "One", "8", oSession.strLink);
-                List<string> strReceived = new List<string>();
-                oSerialPorts.ReceivedValueHandler += (sender, e) => { lock (strReceived) strReceived.Add(e.strNode + "=" + e.strData); };
+                List<string> strReceived = Listen(oSerialPorts);
                 Assert.True(oSerialPorts.OpenPort());
                 try
                 {
@@ -71,7 +70,7 @@ namespace EMIS4_Configurator.Tests
             using (Emis4Session oSession = new Emis4Session())
             {
                 CSerialPorts oSerialPorts = oSession.oMainForm.oSerialPorts;
-                List<string> strReceived = Listen(oSession);
+                List<string> strReceived = Listen(oSerialPorts);
 
                 // a NAK reaches the handler as ("NAK","NAK")
                 Emis4Session.Ui(() => oSession.oMainForm.ExchangeData("ENQ", "FAS,NO,SUCH,NODE"));
@@ -115,10 +114,10 @@ namespace EMIS4_Configurator.Tests
             }
         }
 
-        private static List<string> Listen(Emis4Session oSession)
+        private static List<string> Listen(CSerialPorts oSerialPorts)
         {
             List<string> strReceived = new List<string>();
-            oSession.oMainForm.oSerialPorts.ReceivedValueHandler += (sender, e) => { lock (strReceived) strReceived.Add(e.strNode + "=" + e.strData); };
+            oSerialPorts.ReceivedValueHandler += (sender, e) => { lock (strReceived) strReceived.Add(e.strNode + "=" + e.strData); };
             return strReceived;
         }
 
