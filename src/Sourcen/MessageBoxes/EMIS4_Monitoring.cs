@@ -268,7 +268,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             DataGridViewColumn column = ( (DataGridView)sender ).Columns [ e.ColumnIndex ];
             if ( ( column is DataGridViewButtonColumn ) && e.RowIndex >= 0 )
             {
-                int serial = (int)( e.RowIndex ) + 1;
+                int serial = e.RowIndex + 1;
                 m_formMain.SetSensorDataValues ( MainForm.SensorType.SPD1, serial );
                 m_formMain.iCounter = 0;
                 m_formMain.modus = MainForm.Mode.EMIS4MonitoringSensorReadMode;
@@ -287,7 +287,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             DataGridViewColumn column = ( (DataGridView)sender ).Columns [ e.ColumnIndex ];
             if ( ( column is DataGridViewButtonColumn ) && e.RowIndex >= 0 )
             {
-                int serial = (int)( e.RowIndex ) + 1;
+                int serial = e.RowIndex + 1;
                 m_formMain.SetSensorDataValues ( MainForm.SensorType.WET2, serial );
                 m_formMain.iCounter = 0;
                 m_formMain.modus = MainForm.Mode.EMIS4MonitoringSensorReadMode;
@@ -305,7 +305,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             DataGridViewColumn column = ( (DataGridView)sender ).Columns [ e.ColumnIndex ];
             if ( ( column is DataGridViewButtonColumn ) && e.RowIndex >= 0 )
             {
-                int serial = (int)( e.RowIndex ) + 1;
+                int serial = e.RowIndex + 1;
                 m_formMain.SetSensorDataValues ( MainForm.SensorType.SPD2, serial );
                 m_formMain.iCounter = 0;
                 m_formMain.modus = MainForm.Mode.EMIS4MonitoringSensorReadMode;
@@ -323,7 +323,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             DataGridViewColumn column = ( (DataGridView)sender ).Columns [ e.ColumnIndex ];
             if ( ( column is DataGridViewButtonColumn ) && e.RowIndex >= 0 )
             {
-                int serial = (int)( e.RowIndex ) + 1;
+                int serial = e.RowIndex + 1;
                 m_formMain.SetSensorDataValues ( MainForm.SensorType.WETIN1, serial );
                 m_formMain.iCounter = 0;
                 m_formMain.modus = MainForm.Mode.EMIS4MonitoringSensorReadMode;
@@ -341,7 +341,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             DataGridViewColumn column = ( (DataGridView)sender ).Columns [ e.ColumnIndex ];
             if ( ( column is DataGridViewButtonColumn ) && e.RowIndex >= 0 )
             {
-                int serial = (int)( e.RowIndex ) + 1;
+                int serial = e.RowIndex + 1;
                 m_formMain.SetSensorDataValues ( MainForm.SensorType.WETIN2, serial );
                 m_formMain.iCounter = 0;
                 m_formMain.modus = MainForm.Mode.EMIS4MonitoringSensorReadMode;
@@ -359,7 +359,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             DataGridViewColumn column = ( (DataGridView)sender ).Columns [ e.ColumnIndex ];
             if ( ( column is DataGridViewButtonColumn ) && e.RowIndex >= 0 )
             {
-                int serial = (int)(e.RowIndex)+1;
+                int serial = e.RowIndex+1;
                 m_formMain.SetSensorDataValues(MainForm.SensorType.WET1, serial);
                 m_formMain.iCounter = 0;
                 m_formMain.modus = MainForm.Mode.EMIS4MonitoringSensorReadMode;
