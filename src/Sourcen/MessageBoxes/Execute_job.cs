@@ -84,8 +84,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
             TelegramListBox.Items.Add(strTelegram);
             TelegramListBox.SelectedIndex = TelegramListBox.Items.Count - 1;
 
-            Byte[] btNode = new Byte[strTelegram.Length + 7];
-            btNode = _oSerialPorts.Build_FTL(strTelegram);
+            Byte[] btNode = _oSerialPorts.Build_FTL(strTelegram);
 
             // tell serial port to request
             _oSerialPorts.WriteData(btNode);

@@ -46,8 +46,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
         public bool ExchangeData(string strCommand, string strValue)
         {
             string strTemp = strCommand + "," + strValue;
-            byte[] bytePesCommand = new byte[strTemp.Length + 7];
-            bytePesCommand = _oSerialPorts.Build_FTL(strTemp);
+            byte[] bytePesCommand = _oSerialPorts.Build_FTL(strTemp);
             _oSerialPorts.WriteData(bytePesCommand);
             return true;
         }
