@@ -799,8 +799,6 @@ namespace EMIS4_Configurator.Sourcen.Serial
         {
             if (!(comPort.IsOpen == true)) comPort.Open();
 
-            CConverterMethods.ByteArrayToString(byMessage);
-
             try
             {
                 // Status vor dem Schreiben setzen: die Antwort kann im Empfangs-Thread schon vor dem Ende von Write ankommen
