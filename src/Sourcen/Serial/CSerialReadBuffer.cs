@@ -430,11 +430,10 @@ namespace EMIS4_Configurator.Sourcen.Serial
 		public static UInt16 Build_CRC16(String strPreparedFrame, int iBuildLength)
 		{
 
-			var obj = N_ConverterMethods.CConverterMethods.StringToByteArray(strPreparedFrame);
-			return (Build_CRC16x(obj, iBuildLength));
+			return (Build_CRC16(CConverterMethods.StringToByteArray(strPreparedFrame), iBuildLength));
 		}
 
-		private static UInt16 Build_CRC16x(Byte[] abyPreparedFrame, int iBuildLength)
+		private static UInt16 Build_CRC16(Byte[] abyPreparedFrame, int iBuildLength)
 		{
 			// CRC by example: https://www.mikrocontroller.net/articles/CRC-Tutorial
 
