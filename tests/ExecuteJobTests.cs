@@ -28,6 +28,12 @@ namespace EMIS4_Configurator.Tests
                 Assert.Contains(" SET,FAS,QAS,LASTEVENT=4242\nsend: a\n", oSession.StandInOutput);
                 Assert.Contains(" SET,FAS,DEVICE,SERIAL=1234\nsend: a\n", oSession.StandInOutput);
                 Assert.DoesNotContain("SERIAL=0", oSession.StandInOutput);
+
+                // a job file without SET lines is not executed, the status bar says so
+                File.WriteAllLines(strJobFile, new[] { "; SET,FAS,DEVICE,SERIAL=0" });
+                fExecute_job.BeginInvoke(new Action(() => Emis4Session.Find<Button>(fExecute_job, "OpenButton").PerformClick()));
+                Emis4Session.ChooseFile(strJobFile);
+                Emis4Session.WaitFor(() => oSession.StatusText == "No SET lines in " + strJobFile);
             }
         }
     }

@@ -7,7 +7,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
 {
     public class Device : Form
     {
-        private static readonly ILog log = LogManager.GetLogger(typeof(MainForm));
+        private static readonly ILog log = LogManager.GetLogger(typeof(Device));
 
         public string _strDeviceName;
         public string _strSerial;

@@ -8,7 +8,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
 {
     public class EMIS4MonProgressbar : Form
     {
-        private static readonly ILog log = LogManager.GetLogger(typeof(MainForm));
+        private static readonly ILog log = LogManager.GetLogger(typeof(EMIS4MonProgressbar));
 
         MainForm m_formMain;
 

@@ -12,7 +12,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
         /// <summary>
         /// Declare logger
         /// </summary>
-        private static readonly ILog log = LogManager.GetLogger(typeof(MainForm));
+        private static readonly ILog log = LogManager.GetLogger(typeof(EMIS4_Monitoring));
 
         private CSerialPorts _oSerialPorts;
         private MainForm m_formMain;

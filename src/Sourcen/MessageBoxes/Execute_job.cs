@@ -12,7 +12,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
 {
     public class Execute_job : Form
     {
-        private static readonly ILog log = LogManager.GetLogger(typeof(MainForm));
+        private static readonly ILog log = LogManager.GetLogger(typeof(Execute_job));
 
         public Execute_job(MainForm oMainForm, CSerialPorts oSerialPorts)
         {
@@ -62,13 +62,19 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
 
                     if (log.IsDebugEnabled) { log.Debug("Job-Datei " + openFileDialog.FileName + " geladen"); }
                     if (log.IsDebugEnabled) { log.Debug("Job-Datei enthält " + strJobList.Count.ToString() + " Kommandos."); }
+                    if (strJobList.Count == 0)
+                    {
+                        _oMainForm.SetStatusText("No SET lines in " + openFileDialog.FileName);
+                        return;
+                    }
                     _oMainForm.iCounter = 0;
                     _oMainForm.modus = MainForm.Mode.ExecuteJob;
                     ExchangeData(0);
                 }
                 catch (Exception ex)
                 {
-                    log.Debug("Exception loading jobfile : " + ex.ToString());
+                    log.Error("Exception loading jobfile : " + ex.ToString());
+                    _oMainForm.SetStatusText("Could not load jobfile " + openFileDialog.FileName + ": " + ex.Message);
                 }
             }
         }

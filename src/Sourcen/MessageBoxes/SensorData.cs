@@ -8,7 +8,7 @@ namespace EMIS4_Configurator.Sourcen.MessageBoxes
 {
 	public partial class Sensor_Data : Form
 	{
-		private static readonly ILog log = LogManager.GetLogger(typeof(MainForm));
+		private static readonly ILog log = LogManager.GetLogger(typeof(Sensor_Data));
 		
 		private MainForm m_formMain;
 		
