@@ -94,6 +94,11 @@ namespace EMIS4_Configurator.Tests
                 Emis4Session.WaitFor(() => Received(strReceived, "FAS,GOOD=2"));
                 lock (strReceived)
                     Assert.DoesNotContain(strReceived, s => s.Contains("BAD"));
+
+                // frames that arrive together in one read of 996 bytes or more are each delivered
+                string strLong = new string('7', 200);
+                oSerialPorts.AnalyzeIncomingFTL(Enumerable.Repeat(Frame('e', "ENQ,FAS,LONG=" + strLong), 5).SelectMany(a => a).ToArray());
+                Emis4Session.WaitFor(() => { lock (strReceived) return strReceived.Count(s => s == "FAS,LONG=" + strLong) == 5; });
             }
         }
 

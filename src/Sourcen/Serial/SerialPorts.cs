@@ -264,7 +264,7 @@ namespace EMIS4_Configurator.Sourcen.Serial
                     FTL_Received_STX();
                     continue;
                 }
-                if (abyReadData.Length < iMAX_COMMAND_LENGTH)
+                if (oSerialReadBuffer.ToString().Length < iMAX_COMMAND_LENGTH)
                 {
                     if (abyReadData[i] == (byte)ASCII._ETX)
                     {
